@@ -1,0 +1,96 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// A visitable building that plays its pending mandatory events, then alternates between one random
+/// event and its opening event on each visit.
+/// </summary>
+public class BuildingObject : MonoBehaviour {
+
+    public static bool isBuildingActive = false;
+    public static GameLogicManager gameLogicMgr;
+    public static GameEventController eventCtrl = null;
+
+    public string buildingName;
+    public GameEvent buildingOpeningEvent;
+    public List<GameEvent> randomEvents = new List<GameEvent>();
+    public List<GameEvent> mandatoryEvents = new List<GameEvent>();
+    public int mandatoryEventIdx = 0;
+    public bool hasRandomEventTriggered = false;
+    public bool hasDoneEvents = false;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    /// <summary>
+    /// Does nothing while any building is active, because the active flag is static and shared by
+    /// every building.
+    /// </summary>
+    public void DoBuildingEvent() {
+        if(!isBuildingActive) {
+            isBuildingActive = true;
+            GameEvent.eventPanel.gameObject.SetActive(true);
+
+            // One controller is created lazily and shared by all buildings and events.
+            if (eventCtrl == null) {
+                GameObject gmObj = new GameObject("GameEventController");
+                eventCtrl = gmObj.AddComponent<GameEventController>();
+                GameEvent.eventCtrl = eventCtrl;
+            }
+            eventCtrl.building = this;
+
+            GameEvent.eventPanel.description.textBuildingName.text = buildingName;
+            GameEvent nextEvent;
+            // The index advances while the events run, so each mandatory event plays once across
+            // all visits. Each Execute replaces the controller's current event, which hides the
+            // previous event's buttons, so only the last one stays on screen.
+            for (int i = mandatoryEventIdx; i < mandatoryEvents.Count; i++ ) {
+                nextEvent = mandatoryEvents[mandatoryEventIdx++];
+                eventCtrl.gameEvent = nextEvent;
+                nextEvent.currentDescription = 0;
+                nextEvent.Execute();
+            }
+
+            // One visit runs the random event and sets the flag; the next visit runs the opening
+            // event and clears it again.
+            if (!hasRandomEventTriggered && randomEvents.Count > 0) {
+                nextEvent = randomEvents[GetRandomEventIdx()];
+                eventCtrl.gameEvent = nextEvent;
+                hasRandomEventTriggered = true;
+                nextEvent.currentDescription = 0;
+                nextEvent.Execute();
+            }
+            else {
+                nextEvent = buildingOpeningEvent;
+                eventCtrl.gameEvent = nextEvent;
+                hasRandomEventTriggered = false;
+                hasDoneEvents = true;
+                nextEvent.currentDescription = 0;
+                nextEvent.Execute();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Always returns 0, so the first random event is the one chosen.
+    /// </summary>
+    public int GetRandomEventIdx() {
+        return 0;
+    }
+
+    /// <summary>
+    /// Assumes the controller exists, which holds only after some building has opened.
+    /// </summary>
+    public void Exit() {
+        GameEvent.eventPanel.gameObject.SetActive(false);
+        isBuildingActive = false;
+        eventCtrl.gameEvent.HideAllChoiceButtons();
+    }
+}

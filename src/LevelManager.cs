@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Scene component with no behaviour.
+/// </summary>
+public class LevelManager : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
