@@ -100,6 +100,9 @@ public static class Scenes {
         GameEvent letter = MakeEvent(home, "A letter lies on the floor. It is blank.");
         Effect(Choice(letter, "Put it away and look around"), eEffect.EXECUTE_EVENT).eventToTrigger = home.buildingOpeningEvent;
         home.randomEvents.Add(letter);
+        GameEvent powerCut = MakeEvent(home, "The power is out. You light a candle.");
+        Effect(Choice(powerCut, "Look around"), eEffect.EXECUTE_EVENT).eventToTrigger = home.buildingOpeningEvent;
+        home.randomEvents.Add(powerCut);
 
         ctulhu.buildingOpeningEvent = MakeEvent(ctulhu, "Strange symbols cover the walls of the old temple.");
         Effect(Choice(ctulhu.buildingOpeningEvent, "Leave"), eEffect.EXIT_FROM_BUILDING);

@@ -48,19 +48,17 @@ public class BuildingObject : MonoBehaviour {
 
             GameEvent.eventPanel.description.textBuildingName.text = buildingName;
             GameEvent nextEvent;
-            // The index advances while the events run, so each mandatory event plays once across
-            // all visits. Each Execute replaces the controller's current event, which hides the
-            // previous event's buttons, so only the last one stays on screen.
-            for (int i = mandatoryEventIdx; i < mandatoryEvents.Count; i++ ) {
+            // A visit shows the next pending mandatory event, so each one plays once, in order.
+            if (mandatoryEventIdx < mandatoryEvents.Count) {
                 nextEvent = mandatoryEvents[mandatoryEventIdx++];
                 eventCtrl.gameEvent = nextEvent;
                 nextEvent.currentDescription = 0;
                 nextEvent.Execute();
             }
 
-            // One visit runs the random event and sets the flag; the next visit runs the opening
-            // event and clears it again.
-            if (!hasRandomEventTriggered && randomEvents.Count > 0) {
+            // With none pending, one visit runs the random event and sets the flag; the next visit
+            // runs the opening event and clears it again.
+            else if (!hasRandomEventTriggered && randomEvents.Count > 0) {
                 nextEvent = randomEvents[GetRandomEventIdx()];
                 eventCtrl.gameEvent = nextEvent;
                 hasRandomEventTriggered = true;
@@ -79,10 +77,10 @@ public class BuildingObject : MonoBehaviour {
     }
 
     /// <summary>
-    /// Always returns 0, so the first random event is the one chosen.
+    /// Picks one of the random events at random.
     /// </summary>
     public int GetRandomEventIdx() {
-        return 0;
+        return Random.Range(0, randomEvents.Count);
     }
 
     /// <summary>

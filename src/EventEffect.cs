@@ -40,7 +40,6 @@ public class EventEffect : MonoBehaviour {
 	}
 
     public void ExecuteEffect(EventChoice caller) {
-        // The two ADD_EVENT types have no case, so they do nothing.
         switch (effectType) {
             case eEffectType.NEXT_DESC:
                 caller.OnNextEffect();
@@ -53,6 +52,12 @@ public class EventEffect : MonoBehaviour {
                 break;
             case eEffectType.EXECUTE_EVENT:
                 caller.OnExecuteEvent(this.eventToTrigger);
+                break;
+            case eEffectType.ADD_EVENT_TO_RANDOM:
+                buildingToAdd.randomEvents.Add(eventToTrigger);
+                break;
+            case eEffectType.ADD_EVENT_TO_MANDATORY:
+                buildingToAdd.mandatoryEvents.Add(eventToTrigger);
                 break;
         }
     }

@@ -69,9 +69,9 @@ public class JobTests {
         Game.NewGame();
         string[] shown = Game.Run("click Home");
         Assert.Contains("Home", shown);
-        Assert.Contains("A letter lies on the floor. It is blank.", shown);
         Assert.Equal(shown, Game.Run("click Home"));
-        Assert.Contains("[1. Next . . .]", Game.Run("click 1"));
+        // The landlord's event leaves; the random event's choice goes on to the opening event.
+        Assert.Contains("[1. Next . . .]", Game.Run("click 1", "click Home", "click 1"));
         shown = Game.Run("click 1");
         Assert.Contains("What will you do?", shown);
         Assert.Equal(new[] { "[1. Study for two hours (-$5.00)]", "[2. Leave]" }, shown.Where(line => line.StartsWith("[1.") || line.StartsWith("[2.")));
@@ -83,7 +83,7 @@ public class JobTests {
         Game.NewGame();
         CharacterStatistics stats = Game.Stats();
         int energy = stats.statPersistent.energy, sci = stats.statNormal.sci;
-        Game.Run("click Home", "click 1", "click 1");
+        Game.Run("click Home", "click 1", "click Home", "click 1", "click 1");
         string[] shown = Game.Run("click 1. Study", "click Ann");
         Assert.Equal(energy - 10, stats.statPersistent.energy);
         Assert.Equal(sci + 10, stats.statNormal.sci);
@@ -150,5 +150,9 @@ static class Game {
 
     public static CharacterStatistics Stats() {
         return GameObject.Find("CharacterStatistics").GetComponent<CharacterStatistics>();
+    }
+
+    public static BuildingObject Building(string name) {
+        return Object.FindObjectsOfType<BuildingObject>().First(building => building.buildingName == name);
     }
 }
