@@ -39,6 +39,7 @@ public class JobTests {
         }
         Assert.Equal(new[] { "Turns: 0", "$25.00", "06:00 WIB", "[Ann]", "[Menu]", "[Home]" }, Game.Shown());
         Assert.False(GameEvent.eventPanel.gameObject.activeSelf);
+        Assert.False(stats.statNormal.dependentPanel.lovecraftianText.gameObject.activeSelf);
     }
 
     [Fact]

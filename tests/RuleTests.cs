@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 using eStat = CharacterStatistics.eStatisticsItemType;
 
@@ -11,21 +10,15 @@ using eStat = CharacterStatistics.eStatisticsItemType;
 public class RuleTests {
 
     [Fact]
-    public void BodyStatLabelsChangeAtTheirBounds() {
+    public void StatusLabelsChangeAtTheirBounds() {
         Game.NewGame();
         CharacterStatistics stats = Game.Stats();
-        var bounds = new[] { (0, "On the Dead Bed"), (1, "Seriously Ill"), (25, "Seriously Ill"), (26, "Sick"), (90, "Strong"), (91, "Tip Top Condition") };
-        foreach ((int health, string label) in bounds) {
+        var bodyBounds = new[] { (0, "On the Dead Bed"), (1, "Seriously Ill"), (25, "Seriously Ill"), (26, "Sick"), (90, "Strong"), (91, "Tip Top Condition") };
+        foreach ((int health, string label) in bodyBounds) {
             stats.statPersistent.health = health;
             stats.RefreshTextsInStatusPanel();
             Assert.Contains("Health: " + label, Game.Run("click Ann"));
         }
-    }
-
-    [Fact]
-    public void SkillLabelsFollowTheTensDigit() {
-        Game.NewGame();
-        CharacterStatistics stats = Game.Stats();
         foreach ((int sci, int index) in new[] { (9, 0), (10, 1), (100, 10) }) {
             stats.statNormal.sci = sci;
             stats.RefreshTextsInStatusPanel();
