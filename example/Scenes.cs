@@ -44,11 +44,11 @@ public static class Scenes {
         StaticObjectInitiator initiator = new GameObject("StaticObjectInitiator").AddComponent<StaticObjectInitiator>();
         initiator.gameLogicMgr = new GameObject("GameLogicManager").AddComponent<GameLogicManager>();
         GameObject character = new GameObject("CharacterStatistics");
-        // Added before CharacterStatistics, so the day has begun when its Start shows it.
+        // Unity gives no Start order; CharacterStatistics comes first, so its Start runs first.
+        CharacterStatistics stats = character.AddComponent<CharacterStatistics>();
         CharacterStatisticsPersistent persistent = character.AddComponent<CharacterStatisticsPersistent>();
         CharacterStatisticsDependent normal = character.AddComponent<CharacterStatisticsDependent>();
         CharacterStatisticsDependent other = character.AddComponent<CharacterStatisticsDependent>();
-        CharacterStatistics stats = character.AddComponent<CharacterStatistics>();
         initiator.gameLogicMgr.charStats = stats;
         stats.statPersistent = persistent;
         stats.statNormal = normal;

@@ -23,8 +23,8 @@ public class CharacterStatisticsPersistent : MonoBehaviour{
     public int happiness;
 
 	// Use this for initialization
-	void Start () {
-        // Start runs after Randomize, which leaves money, time and turns untouched.
+	void Awake () {
+        // Awake begins the day before any Start shows it; Randomize leaves these untouched.
         timeInMins = startTime;
         money = startMoney;
         turns = 0;
