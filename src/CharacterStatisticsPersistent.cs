@@ -72,10 +72,9 @@ public class CharacterStatisticsPersistent : MonoBehaviour{
     /// Splits the minutes into hours and minutes, for example 390 becomes "06:30 WIB".
     /// </summary>
     public string GetTimeInWIB() {
-        int hours = (int)(timeInMins / 60);
+        int hours = timeInMins / 60;
         int minutes = timeInMins - 60 * hours;
 
-        string time = hours.ToString("D2") + ":" + minutes.ToString("D2") + " WIB";
-        return time;
+        return hours.ToString("D2") + ":" + minutes.ToString("D2") + " WIB";
     }
 }

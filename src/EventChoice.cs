@@ -50,8 +50,7 @@ public class EventChoice : MonoBehaviour {
         // The effects run in list order; a stat change placed after a next or jump effect is still
         // applied in this same click.
         for (int i = 0; i < effects.Count; i++ ) {
-            EventEffect effect = effects[i];
-            effect.ExecuteEffect(this);
+            effects[i].ExecuteEffect(this);
         }
 
         // The refresh runs after all effects, so the panels show the final values.
