@@ -40,8 +40,8 @@ public class BuildingObject : MonoBehaviour {
 
             // One controller is created lazily and shared by all buildings and events.
             if (eventCtrl == null) {
-                GameObject gmObj = new GameObject("GameEventController");
-                eventCtrl = gmObj.AddComponent<GameEventController>();
+                GameObject ctrlObj = new GameObject("GameEventController");
+                eventCtrl = ctrlObj.AddComponent<GameEventController>();
                 GameEvent.eventCtrl = eventCtrl;
             }
             eventCtrl.building = this;
